@@ -428,19 +428,21 @@ namespace plugins
             {
                 resposta.Situacao            = 4;
                 resposta.Item                = new nfsetipos.ConsultarLoteRpsRespostaListaNfse();
-                // Only the first CompNfse of the provider list is converted, and the result always
-                // holds exactly one note.
-                nfsetipos.tcCompNfse[] compNfse = new nfsetipos.tcCompNfse[1];
-                compNfse[0] = new nfsetipos.tcCompNfse();
+                // Every CompNfse of the provider list is converted, in the same order.
                 nfse_ellador.ConsultarLoteRpsRespostaListaNfse lrOrig = (nfse_ellador.ConsultarLoteRpsRespostaListaNfse)orig.Item;
-                compNfse[0].Nfse             = new nfsetipos.tcNfse();
+                nfsetipos.tcCompNfse[] compNfse = new nfsetipos.tcCompNfse[lrOrig.CompNfse.Length];
+                for (int n = 0; n < compNfse.Length; n++)
+                {
+                compNfse[n] = new nfsetipos.tcCompNfse();
+                compNfse[n].Nfse             = new nfsetipos.tcNfse();
                 // The converted note is labelled with the standard layout version. The provider
                 // data itself comes in its own format, which ConverteNfse adapts.
-                compNfse[0].Nfse.versao      = "2.00";
-                compNfse[0].Nfse.InfNfse     = new nfsetipos.tcInfNfse();
-                nfse_ellador.tcInfNfse anOrig = lrOrig.CompNfse[0].Nfse.InfNfse;
-                nfsetipos.tcInfNfse     anDest = compNfse[0].Nfse.InfNfse;
+                compNfse[n].Nfse.versao      = "2.00";
+                compNfse[n].Nfse.InfNfse     = new nfsetipos.tcInfNfse();
+                nfse_ellador.tcInfNfse anOrig = lrOrig.CompNfse[n].Nfse.InfNfse;
+                nfsetipos.tcInfNfse     anDest = compNfse[n].Nfse.InfNfse;
                 ConverteNfse(anOrig, anDest);
+                }
                 ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)(resposta.Item)).CompNfse = compNfse;
             }
             return resposta;
@@ -533,7 +535,7 @@ namespace plugins
                 xmlConvertido = doc.OuterXml;
                 nfsecomum.Log.WriteLine("xml assinado:\r\n" + xmlConvertido);
             }
-            proxy_ellador.EllaDorService proxy = new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy = new proxy_ellador_producao.EllaDorService();
             proxy.Url = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);
@@ -641,7 +643,7 @@ namespace plugins
             sConvertido.Read(binConvertido, 0, (int)sConvertido.Length);
             string xmlConvertido = UTF8Encoding.UTF8.GetString(binConvertido);
             nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + xmlConvertido);
-            proxy_ellador.EllaDorService proxy = new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy = new proxy_ellador_producao.EllaDorService();
             proxy.Url = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);            
@@ -719,7 +721,7 @@ namespace plugins
             //Assinar no InfPedidoCancelamento
             nfsecomum.AssinadorXml.AssinaXML(certificado, "InfPedidoCancelamento", "id", null, ref doc);
             xmlConvertido        = doc.OuterXml;
-            proxy_ellador.EllaDorService proxy = new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy = new proxy_ellador_producao.EllaDorService();
             proxy.Url            = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);
@@ -746,7 +748,7 @@ namespace plugins
             sConvertido.Read(binConvertido, 0, (int)sConvertido.Length);
             string xmlConvertido                = UTF8Encoding.UTF8.GetString(binConvertido);
             nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + xmlConvertido);                               
-            proxy_ellador.EllaDorService proxy= new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy= new proxy_ellador_producao.EllaDorService();
             proxy.Url                           = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);
@@ -772,7 +774,7 @@ namespace plugins
             sConvertido.Read(binConvertido, 0, (int)sConvertido.Length);
             string xmlConvertido                = UTF8Encoding.UTF8.GetString(binConvertido);
             nfsecomum.Log.WriteLine("ENVIO convertido\r\n" + xmlConvertido);      
-            proxy_ellador.EllaDorService proxy= new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy= new proxy_ellador_producao.EllaDorService();
             proxy.Url                           = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);
@@ -804,7 +806,7 @@ namespace plugins
             sConvertido.Read(binConvertido, 0, (int)sConvertido.Length);
             string xmlConvertido                     = UTF8Encoding.UTF8.GetString(binConvertido);
             nfsecomum.Log.WriteLine("ENVIO CONSULTA SITUACAO\r\n" + xmlConvertido);
-            proxy_ellador.EllaDorService proxy = new proxy_ellador.EllaDorService();
+            proxy_ellador_producao.EllaDorService proxy = new proxy_ellador_producao.EllaDorService();
             proxy.Url = url;
             if (url.StartsWith("https"))
                 proxy.ClientCertificates.Add(certificado);
