@@ -855,9 +855,9 @@ namespace plugins
                 reqSoap.ContentType = "text/xml";
             }
             nfsecomum.Log.WriteLine("teste1");
-            reqSoap.ContentLength = soapMsg.Length;
+            reqSoap.ContentLength = Encoding.UTF8.GetByteCount(soapMsg);
             sendStream = reqSoap.GetRequestStream();
-            bytes = Encoding.Default.GetBytes(soapMsg);
+            bytes = Encoding.UTF8.GetBytes(soapMsg);
             sendStream.Write(bytes, 0, bytes.Length);
             sendStream.Close();
             WebResponse retornoEnvio = reqSoap.GetResponse();
@@ -871,6 +871,7 @@ namespace plugins
                                            .Replace("</codigo>", "</Codigo>")
                                            .Replace("<correcao>", "<Correcao>")
                                            .Replace("</correcao>", "</Correcao>");
+            retornoEnvio.Close();
             nfsecomum.Log.WriteLine("teste3:" + retorno);
             retorno = FunGenericas.retiraQuebraLinha(retorno);
             //Testar se deu erro
