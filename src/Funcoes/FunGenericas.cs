@@ -162,7 +162,7 @@ namespace Funcoes {
         }
 
         public static string retornaNumeroNfse(string numeroNfse) {
-            int numeroNfseInt = 0;
+            long numeroNfseInt = 0;
             
             // Numbers longer than 11 characters lose their first 4 characters, so "201500000123"
             // becomes "00000123" and then 123.
@@ -170,7 +170,7 @@ namespace Funcoes {
                 numeroNfse = long.Parse( numeroNfse.Substring(4) ).ToString();
 
             if(numeroNfse != null && numeroNfse != "")
-                numeroNfseInt = int.Parse( numeroNfse );
+                numeroNfseInt = long.Parse( numeroNfse );
 
             return numeroNfseInt.ToString();
         }

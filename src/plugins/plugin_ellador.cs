@@ -37,11 +37,11 @@ namespace plugins
         //ISS Intel solicita sempre o número da NFS-e sem a competência
         public string retornaNumeroNfse(string numeroNfse)
         {
-            int nfseRetorno = 0;
+            long nfseRetorno = 0;
             if (numeroNfse.Trim().Length > 11)
                 numeroNfse = Int64.Parse(numeroNfse.Substring(4)).ToString();
             if (numeroNfse != null && numeroNfse != "")
-                nfseRetorno = Int32.Parse(numeroNfse);
+                nfseRetorno = Int64.Parse(numeroNfse);
             return nfseRetorno.ToString();
         }
 
@@ -63,15 +63,19 @@ namespace plugins
             nfseDest.ValoresNfse.BaseCalculoSpecified = false;
             nfseDest.ValoresNfse.AliquotaSpecified    = false;
             nfseDest.ValoresNfse.ValorIssSpecified    = false;
-            // The net value is recomputed as the service value minus only the retentions the
-            // provider flagged as present. For example 1000 with PIS 6.50 and COFINS 30 gives
-            // 963.50. ISS retained and discounts are not subtracted here.
+            // The net value is recomputed as the service value minus the retained ISS, the
+            // retentions and the discounts the provider flagged as present, as when sending. For
+            // example 1000 with PIS 6.50 and COFINS 30 gives 963.50.
             nfseDest.ValoresNfse.ValorLiquidoNfse = nfseOrig.Servico.Valores.ValorServicos
+                                                  - (nfseOrig.Servico.Valores.ValorIssRetidoSpecified ? nfseOrig.Servico.Valores.ValorIssRetido : 0)
                                                   - (nfseOrig.Servico.Valores.ValorPisSpecified    ? nfseOrig.Servico.Valores.ValorPis    : 0)
                                                   - (nfseOrig.Servico.Valores.ValorCofinsSpecified ? nfseOrig.Servico.Valores.ValorCofins : 0)
                                                   - (nfseOrig.Servico.Valores.ValorInssSpecified   ? nfseOrig.Servico.Valores.ValorInss   : 0)
                                                   - (nfseOrig.Servico.Valores.ValorIrSpecified     ? nfseOrig.Servico.Valores.ValorIr     : 0)
-                                                  - (nfseOrig.Servico.Valores.ValorCsllSpecified   ? nfseOrig.Servico.Valores.ValorCsll   : 0);
+                                                  - (nfseOrig.Servico.Valores.ValorCsllSpecified   ? nfseOrig.Servico.Valores.ValorCsll   : 0)
+                                                  - (nfseOrig.Servico.Valores.OutrasRetencoesSpecified ? nfseOrig.Servico.Valores.OutrasRetencoes : 0)
+                                                  - (nfseOrig.Servico.Valores.DescontoIncondicionadoSpecified ? nfseOrig.Servico.Valores.DescontoIncondicionado : 0)
+                                                  - (nfseOrig.Servico.Valores.DescontoCondicionadoSpecified ? nfseOrig.Servico.Valores.DescontoCondicionado : 0);
             nfseDest.ValorCreditoSpecified        =  false;
             
             nfseDest.EnderecoPrestadorServico     =  new nfsetipos.tcEndereco();
@@ -83,7 +87,7 @@ namespace plugins
             nfseDest.EnderecoPrestadorServico.CodigoMunicipio= nfseOrig.PrestadorServico.Endereco.CodigoMunicipio;
             nfseDest.EnderecoPrestadorServico.Uf             = nfseOrig.PrestadorServico.Endereco.Uf;
             nfseDest.EnderecoPrestadorServico.CodigoPaisSpecified=false;
-            nfseDest.EnderecoPrestadorServico.Cep            = nfseOrig.PrestadorServico.Endereco.Cep.ToString();
+            nfseDest.EnderecoPrestadorServico.Cep            = nfseOrig.PrestadorServico.Endereco.Cep.ToString("D8");
             
             nfseDest.OrgaoGerador                 =  new nfsetipos.tcIdentificacaoOrgaoGerador();
             nfseDest.OrgaoGerador.CodigoMunicipio = nfseOrig.OrgaoGerador.CodigoMunicipio;
@@ -157,12 +161,19 @@ namespace plugins
             dc.Prestador.InscricaoMunicipal       = nfseOrig.PrestadorServico.IdentificacaoPrestador.InscricaoMunicipal;
 
             dc.Tomador                            = new nfsetipos.tcDadosTomador();
-            dc.Tomador.IdentificacaoTomador       = new nfsetipos.tcIdentificacaoTomador();
-            dc.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
-            dc.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName = (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.ItemElementName == nfse_ellador.ItemChoiceType.Cnpj) ? nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
-            dc.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Item;
-            dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
-            dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+            // A taker sent without identification, or without CPF/CNPJ, comes back the same way.
+            if (nfseOrig.TomadorServico.IdentificacaoTomador != null)
+            {
+                dc.Tomador.IdentificacaoTomador       = new nfsetipos.tcIdentificacaoTomador();
+                if (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj != null)
+                {
+                    dc.Tomador.IdentificacaoTomador.CpfCnpj = new nfsetipos.tcCpfCnpj();
+                    dc.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName = (nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.ItemElementName == nfse_ellador.ItemChoiceType.Cnpj) ? nfsetipos.ItemChoiceType.Cnpj : nfsetipos.ItemChoiceType.Cpf;
+                    dc.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Item;
+                }
+                dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+                dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
+            }
             dc.Tomador.RazaoSocial                              = nfseOrig.TomadorServico.RazaoSocial;
             if (nfseOrig.TomadorServico.Endereco != null)
             {
@@ -175,7 +186,7 @@ namespace plugins
                 dc.Tomador.Endereco.CodigoMunicipio = nfseOrig.TomadorServico.Endereco.CodigoMunicipio;
                 dc.Tomador.Endereco.Uf              = nfseOrig.TomadorServico.Endereco.Uf;
                 dc.Tomador.Endereco.CodigoPaisSpecified = false;
-                dc.Tomador.Endereco.Cep                 = nfseOrig.TomadorServico.Endereco.Cep.ToString();
+                dc.Tomador.Endereco.Cep                 = nfseOrig.TomadorServico.Endereco.Cep.ToString("D8");
             }
             if (nfseOrig.TomadorServico.Contato != null)
             {
@@ -570,9 +581,10 @@ namespace plugins
         /// <summary>
         /// Sends the lot and, when a protocol comes back, polls its status up to tentativas times,
         /// waiting intervalo seconds between polls. The loop ends early on status 3 or 4, and the
-        /// full lot query is made only then. If no poll runs, or the status is still 1 or 2, an E99
-        /// "not yet processed" message is returned. When the send reply has no protocol, it is
-        /// returned with its root renamed to the synchronous response tag.
+        /// full lot query is made then, or when the last poll gave no status. If no poll runs, or
+        /// the status is still 1 or 2, an E99 "not yet processed" message is returned. When the
+        /// send reply has no protocol, it is returned with its root renamed to the synchronous
+        /// response tag.
         /// </summary>
         public void BeltaroEnviarLoteRpsSincrono(
             nfsetipos.BeltaroEnviarLoteRpsEnvio     envio, 
@@ -603,11 +615,12 @@ namespace plugins
                 for (int x = 0; x < tentativas; x++)
                 {
                     ConsultarSituacao(consulta, url, certificado, ref resposta);
-                    // 10 is the length of "<Situacao>". The reply must contain the tag, or the
-                    // offsets are invalid and Substring throws.
+                    // 10 is the length of "<Situacao>". A reply without the tag (a fault or a
+                    // message list) leaves the status unknown: polling goes on, and if it stays
+                    // unknown the lot query below gives the answer.
                     ini = resposta.IndexOf("<Situacao>") + 10;
                     fim = resposta.IndexOf("</Situacao>");
-                    situacao = resposta.Substring(ini, fim - ini);
+                    situacao = (fim < 0) ? "" : resposta.Substring(ini, fim - ini);
                     nfsecomum.Log.WriteLine("Situacao: " + situacao);
                     if (situacao.Equals("3") || situacao.Equals("4"))
                         break;
@@ -886,9 +899,9 @@ namespace plugins
                 if (code != null && code.Count > 0 && reason != null && reason.Count > 0 && detail != null && detail.Count > 0)
                 {
                     return "<" + TagResposta + "><ListaMensagemRetorno><MensagemRetorno><Codigo>"
-                           + code[0].InnerText + "</Codigo><Mensagem>"
-                           + reason[0].InnerText + "</Mensagem><Correcao>"
-                           + detail[0].InnerText + "</Correcao></MensagemRetorno></ListaMensagemRetorno></" + TagResposta + ">";
+                           + System.Security.SecurityElement.Escape(code[0].InnerText) + "</Codigo><Mensagem>"
+                           + System.Security.SecurityElement.Escape(reason[0].InnerText) + "</Mensagem><Correcao>"
+                           + System.Security.SecurityElement.Escape(detail[0].InnerText) + "</Correcao></MensagemRetorno></ListaMensagemRetorno></" + TagResposta + ">";
                 }
             }
             nfsecomum.Log.WriteLine("teste4:" + retorno);

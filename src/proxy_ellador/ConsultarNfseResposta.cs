@@ -37,7 +37,7 @@ namespace proxy_ellador
 	public partial class ConsultarNfseRespostaListaNfse
 	{
 		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-		public tcCompNfse CompNfse;
+		public tcCompNfse[] CompNfse;
 	}
 	
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "4.1.0.8000-736b5b66")]

@@ -246,7 +246,7 @@ namespace proxy_ellador_producao {
     public class ConsultarNfseRespostaListaNfse {
         
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public tcCompNfse CompNfse;
+        public tcCompNfse[] CompNfse;
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "2.1.0.2429")]

@@ -214,7 +214,7 @@ namespace proxy_ellador_producao {
 	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://serio-rs.staging-ellador.com/webservices/abrasf/api")]
 	public class ConsultarLoteRpsRespostaListaNfse {
 		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-		public tcCompNfse CompNfse;
+		public tcCompNfse[] CompNfse;
 	}
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("SharpDevelop", "2.1.0.2429")]
 	[System.SerializableAttribute()]

@@ -89,7 +89,7 @@ namespace ellador
         /// Reads a SOAP 1.1 or 1.2 request by local names (the operation is the Body's first element,
         /// the request its first element child) and gives the content of the answer's Body.
         /// </summary>
-        public string Responde(string texto)
+        public virtual string Responde(string texto)
         {
             XmlDocument envelope = new XmlDocument { PreserveWhitespace = true };
             XmlElement operacao, pedido;

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Net;
+using System.Xml.Serialization;
 using proxy_ellador_producao;
 using Xunit;
 
@@ -29,12 +31,28 @@ public class ClienteTests
             Assert.Equal("1", recibo.Protocolo);
 
             Assert.Equal(4, cliente.ConsultarSituacaoLoteRps(new ConsultarSituacaoLoteRpsEnvio { Prestador = prestador, Protocolo = recibo.Protocolo }).Situacao);
-            tcInfNfse nota = cliente.ConsultarLoteRps(new ConsultarLoteRpsEnvio { Prestador = prestador, Protocolo = recibo.Protocolo }).ListaNfse.CompNfse.Nfse.InfNfse;
+            tcInfNfse nota = cliente.ConsultarLoteRps(new ConsultarLoteRpsEnvio { Prestador = prestador, Protocolo = recibo.Protocolo }).ListaNfse.CompNfse[0].Nfse.InfNfse;
             Assert.Equal("1", nota.Numero);
             Assert.Equal("Conserto de portão", nota.Servico.Discriminacao);
             Assert.Equal(10m, nota.Servico.Valores.ValorIss);
-            tcInfNfse porNumero = cliente.ConsultarNfse(new ConsultarNfseEnvio { Prestador = prestador, NumeroNfse = "1" }).ListaNfse.CompNfse.Nfse.InfNfse;
+            tcInfNfse porNumero = cliente.ConsultarNfse(new ConsultarNfseEnvio { Prestador = prestador, NumeroNfse = "1" }).ListaNfse.CompNfse[0].Nfse.InfNfse;
             Assert.Equal("10", porNumero.IdentificacaoRps.Numero);
         }
+    }
+
+    // A reply whose ListaNfse holds two notes, read into the generated type T.
+    static T DuasNotas<T>()
+    {
+        const string nota = "<CompNfse><Nfse><InfNfse><Numero>1</Numero></InfNfse></Nfse></CompNfse>";
+        string xml = "<" + typeof(T).Name + "><ListaNfse>" + nota + nota + "</ListaNfse></" + typeof(T).Name + ">";
+        return (T)new XmlSerializer(typeof(T), new XmlRootAttribute(typeof(T).Name) { Namespace = "" }).Deserialize(new StringReader(xml));
+    }
+
+    [Fact]
+    public void ListaDeNotasGuardaCadaNota()
+    {
+        Assert.Equal(2, DuasNotas<proxy_ellador.ConsultarNfseResposta>().ListaNfse.CompNfse.Length);
+        Assert.Equal(2, DuasNotas<ConsultarNfseResposta>().ListaNfse.CompNfse.Length);
+        Assert.Equal(2, DuasNotas<ConsultarLoteRpsResposta>().ListaNfse.CompNfse.Length);
     }
 }

@@ -92,7 +92,7 @@ public class ConversoesTests
     [Fact]
     public void RespostaDeNotasDaSituacao4ComCadaNotaConvertida()
     {
-        var r = Converte("<ConsultarLoteRpsResposta><ListaNfse>" + string.Format(Nota, 11, 2, 0) + string.Format(Nota, 12, 4, 1) + "</ListaNfse></ConsultarLoteRpsResposta>");
+        var r = Converte("<ConsultarLoteRpsResposta><ListaNfse>" + string.Format(Nota, 11, 2, 0) + string.Format(Nota, 12, 4, 1).Replace("<IdentificacaoTomador><CpfCnpj><Cpf>12345678909</Cpf></CpfCnpj></IdentificacaoTomador>", "") + "</ListaNfse></ConsultarLoteRpsResposta>");
 
         Assert.Equal(4, r.Situacao);
         var notas = ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)r.Item).CompNfse;
@@ -108,5 +108,6 @@ public class ConversoesTests
         Assert.Equal(1, b.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.IncentivoFiscal);
         Assert.Equal(nfsetipos.ItemChoiceType.Cpf, a.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName);
         Assert.Equal("12", b.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero);
+        Assert.Null(b.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Tomador.IdentificacaoTomador);
     }
 }

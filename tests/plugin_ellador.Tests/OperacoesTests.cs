@@ -25,14 +25,25 @@ public class OperacoesTests : IDisposable
 
     public void Dispose() { ellador.Close(); }
 
-    internal static HttpListener Inicia(int atraso, out string url)
+    internal static HttpListener Inicia(int atraso, out string url, ellador.Ellador provedor = null)
     {
         TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
         livre.Start();
         int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
         livre.Stop();
         url = "http://127.0.0.1:" + porta + "/";
-        return new ellador.Ellador(atraso).Inicia(porta);
+        return (provedor ?? new ellador.Ellador(atraso)).Inicia(porta);
+    }
+
+    // The stand-in, but its lot status query answers with a Fault.
+    class SemSituacao : ellador.Ellador
+    {
+        public SemSituacao() : base(0) { }
+
+        public override string Responde(string texto)
+        {
+            return texto.Contains("<ConsultarSituacaoLoteRps>") ? "<Fault><Code>Receiver</Code><Reason>Serviço indisponível</Reason><Detail>Tente mais tarde</Detail></Fault>" : base.Responde(texto);
+        }
     }
 
     internal static T Exemplo<T>(string arquivo)
@@ -67,10 +78,10 @@ public class OperacoesTests : IDisposable
         return resposta;
     }
 
-    string Sincrono(BeltaroEnviarLoteRpsEnvio envio, int tentativas)
+    string Sincrono(BeltaroEnviarLoteRpsEnvio envio, int tentativas, string destino = null)
     {
         string resposta = null;
-        plugin.BeltaroEnviarLoteRpsSincrono(envio, url, certificado, tentativas, 0, ref resposta);
+        plugin.BeltaroEnviarLoteRpsSincrono(envio, destino ?? url, certificado, tentativas, 0, ref resposta);
         return resposta;
     }
 
@@ -92,6 +103,7 @@ public class OperacoesTests : IDisposable
         Assert.Equal("Serviço de manutenção de máquinas e equipamentos", rps.Servico.Discriminacao);
         Assert.Equal("1", rps.Rps.IdentificacaoRps.Numero);
         Assert.Equal(5005004, notas[0].Nfse.InfNfse.OrgaoGerador.CodigoMunicipio);
+        Assert.Equal(948.50m, notas[0].Nfse.InfNfse.ValoresNfse.ValorLiquidoNfse);
         Assert.Equal(ItemChoiceType.Cpf, notas[1].Nfse.InfNfse.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Tomador.IdentificacaoTomador.CpfCnpj.ItemElementName);
     }
 
@@ -102,6 +114,11 @@ public class OperacoesTests : IDisposable
         Assert.Equal(4, r.Situacao);
         tcCompNfse nota = Assert.Single(((ConsultarLoteRpsRespostaListaNfse)r.Item).CompNfse);
         Assert.Equal("3", nota.Nfse.InfNfse.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero);
+
+        // When the status query fails, the lot query still gives the notes.
+        string semSituacao;
+        using (Inicia(0, out semSituacao, new SemSituacao()))
+            Assert.Equal(4, Padrao(Sincrono(Exemplo<BeltaroEnviarLoteRpsEnvio>("EnviarLoteRpsSincrono.xml"), 2, semSituacao)).Situacao);
     }
 
     [Fact]
