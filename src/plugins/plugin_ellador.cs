@@ -172,7 +172,6 @@ namespace plugins
                     dc.Tomador.IdentificacaoTomador.CpfCnpj.Item = nfseOrig.TomadorServico.IdentificacaoTomador.CpfCnpj.Item;
                 }
                 dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
-                dc.Tomador.IdentificacaoTomador.InscricaoMunicipal  = nfseOrig.TomadorServico.IdentificacaoTomador.InscricaoMunicipal;
             }
             dc.Tomador.RazaoSocial                              = nfseOrig.TomadorServico.RazaoSocial;
             if (nfseOrig.TomadorServico.Endereco != null)
@@ -505,7 +504,7 @@ namespace plugins
             return envio;
         }
 
-        //M é T o d o s
+        //Métodos
         public void BeltaroEnviarLoteRps(
             nfsetipos.BeltaroEnviarLoteRpsEnvio     envio, 
             string                               url, 
@@ -525,14 +524,12 @@ namespace plugins
             XmlDocument doc      = new XmlDocument();
             doc.LoadXml(xmlConvertido);
             
-            string serialXML = "";
             // Without a certificate the XML goes out unsigned.
             if (certificado != null)
             {
                 nfsecomum.Log.WriteLine("certificado versao: " + certificado.Version);
                 nfsecomum.Log.WriteLine("certificado expira: " + certificado.GetExpirationDateString());
                 nfsecomum.Log.WriteLine("cetificado Serial:" + certificado.SerialNumber);
-                serialXML = certificado.SerialNumber;
                 nfsecomum.Log.WriteLine("certificado CNPJ: " + certificado.GetCertHashString());
                 nfsecomum.Log.WriteLine("certificado CNPJ: " + certificado.GetCertHash());
                 nfsecomum.Log.WriteLine("certificado CNPJ: " + certificado.GetName());
@@ -682,15 +679,14 @@ namespace plugins
             }
             // When messages exist, everything before ListaMensagemRetorno is discarded and the
             // namespaced root is rebuilt. This keeps only the message list as the choice item. The
-            // check inbound > 0 works because the root tag always precedes the list.
+            // check inicio > 0 works because the root tag always precedes the list.
             if (respostaEspecifica.Contains("<Mensagem>"))
             {
                 int inicio  = respostaEspecifica.IndexOf("<ListaMensagemRetorno>");
                 if (inicio > 0)
                 {
-                    string novaResposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd\">"
+                    respostaEspecifica  = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd\">"
                                           + respostaEspecifica.Substring(inicio);
-                    respostaEspecifica  = novaResposta;
                 }
             }
             // Round trip: the provider XML is deserialized into the provider types, converted, and
@@ -930,7 +926,7 @@ namespace plugins
 
                 nfsecomum.Log.WriteLine("1");
 
-                nfsecomum.Log.WriteLine("StoreLocation.CurrentUser:" + StoreLocation.CurrentUser.GetType().FullName.ToString());
+                nfsecomum.Log.WriteLine("StoreLocation.CurrentUser:" + StoreLocation.CurrentUser.GetType().FullName);
                 nfsecomum.Log.WriteLine("StoreLocation.CurrentUser:" + StoreLocation.CurrentUser.GetTypeCode().GetType().ContainsGenericParameters);
                 
                 nfsecomum.Log.WriteLine("StoreName.My:" + StoreName.My);
