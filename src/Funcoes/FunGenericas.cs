@@ -97,8 +97,8 @@ namespace Funcoes {
         /// </summary>
         public static decimal calculaAliquota(decimal vlrBase, decimal vlrImposto) {
             decimal result = 0.00m; 
-            if (vlrImposto > new decimal(0)) {
-                result = System.Convert.ToDecimal((vlrImposto * new decimal(100) / vlrBase).ToString("N2"));
+            if (vlrImposto > 0m) {
+                result = System.Convert.ToDecimal((vlrImposto * 100m / vlrBase).ToString("N2"));
             }
             return result;
         }
@@ -181,13 +181,12 @@ namespace Funcoes {
         /// </summary>
         public static String retiraQuebraLinha(String str) {
             String[] linhas;
-            String strSemQuebra, linha;
+            String strSemQuebra;
 
             linhas = str.Split('\n');
             strSemQuebra = "";
             foreach(String l in linhas) {
-                linha = l;
-                strSemQuebra = strSemQuebra + linha + " ";
+                strSemQuebra = strSemQuebra + l + " ";
             }
             return strSemQuebra;
         }
